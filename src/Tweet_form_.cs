@@ -230,6 +230,8 @@ namespace Posttweetr
             }
             else if (e.KeyCode == Keys.Enter)
             {
+                // Enter posts; it isn't typed into the box as a new line.
+                e.SuppressKeyPress = true;
                 // Uses the same authorizer choice as the friend-list load.
                 if (first != true)
                 {
