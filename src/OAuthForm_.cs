@@ -49,7 +49,7 @@ namespace Posttweetr
 
         void SubmitButton_Click(object sender, EventArgs e)
         {
-            // The handler blocks until the callback has saved the tokens. SubmitButton's
+            // The handler blocks until the callback has run. SubmitButton's
             // DialogResult closes the dialog only after this handler returns.
             var callbackComplete = new ManualResetEvent(false);
             this.Authorizer.CompleteAuthorize(
@@ -61,11 +61,14 @@ namespace Posttweetr
                         case TwitterErrorStatus.RequestProcessingException:
                         case TwitterErrorStatus.TwitterApiError:
                             MessageBox.Show(completeResp.Exception.ToString(), completeResp.Message, MessageBoxButtons.OK);
-                            break;
+                            // The stored tokens stay, and the dialog closes as cancelled.
+                            DialogResult = DialogResult.Cancel;
+                            callbackComplete.Set();
+                            return;
                         default: break;
                     }
 
-                    // Tokens are saved after every status, including the error cases above.
+                    // Tokens are saved only after a successful sign-in.
                     Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
                     // The token secret is stored under twitterAccessToken, which Tweet_form reads
                     // back as AccessToken.
@@ -79,6 +82,7 @@ namespace Posttweetr
                     callbackComplete.Set();
                 });
             callbackComplete.WaitOne();
+            callbackComplete.Dispose();
         }
     }
 

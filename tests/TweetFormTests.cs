@@ -66,6 +66,16 @@ namespace Posttweetr.Tests
         public void SignInStoresTokensThatLoadFriendsAtNextStart()
         {
             string issued = File.ReadAllLines(Path.Combine(DataFolder, "tokens.txt")).Single();
+            // A wrong PIN: the error box is closed, the dialog ends as cancelled and keeps the tokens.
+            using (var oauth = new OAuthForm())
+            using (var timer = new Timer { Interval = 100, Enabled = true })
+            {
+                timer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                oauth.Show();
+                Field<TextBox>(oauth, "PinTextBox").Text = "wrong";
+                Field<Button>(oauth, "SubmitButton").PerformClick();
+                Assert.Equal(DialogResult.Cancel, oauth.DialogResult);
+            }
             var settings = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings;
             Assert.Equal(issued, settings["twitterOAuthToken"].Value + " " + settings["twitterAccessToken"].Value + " kate");
             using (var form = Start())
