@@ -190,8 +190,8 @@ namespace Posttweetr
                 {
                     friendlistbox.Focus();
                     // Stops the selection moving above the first item.
-                    if (friendlistbox.SelectedIndex != 0) friendlistbox.SelectedIndex -= 1;
-                    else friendlistbox.SelectedIndex = 0;
+                    if (friendlistbox.SelectedIndex > 0) friendlistbox.SelectedIndex -= 1;
+                    else if (friendlistbox.Items.Count > 0) friendlistbox.SelectedIndex = 0;
                     Tweet_text.Focus();
                 }
                 else if (e.KeyCode == Keys.Down)
@@ -213,14 +213,15 @@ namespace Posttweetr
                     // example, with the caret at 10 after "@ab", count is 3 and selStart is 7.
                     int selStart = Tweet_text.SelectionStart - count;
                     Tweet_text.Select(selStart, count);
-                    Tweet_text.SelectedText = "";
-                    Tweet_text.Text += selected;
+                    // With no friend selected, the typed fragment stays as it is.
+                    if (selected == "") selected = Tweet_text.SelectedText;
+                    Tweet_text.SelectedText = selected;
                     Tweet_text.Focus();
                     listShow = false;
                     friendlistbox.Hide();
                     // Continuing the example, a selected "@abc" puts the caret at 7 + 4 = 11.
                     int newselStart = selected.Length + selStart;
-                    Tweet_text.SelectionStart = newselStart;
+                    Tweet_text.Select(newselStart, 0);
                     // Keeps Enter or Tab from being typed into the box.
                     e.SuppressKeyPress = true;
                     count = 0;
@@ -280,7 +281,7 @@ namespace Posttweetr
                 keyword += e.KeyChar;
                 count += 1;
                 friendlistbox.Show();
-                friendlistbox.SelectedIndex = 0;
+                if (friendlistbox.Items.Count > 0) friendlistbox.SelectedIndex = 0;
                 // FindString does a case-insensitive prefix match and returns -1 when nothing
                 // matches, which clears the selection.
                 friendlistbox.SelectedIndex = friendlistbox.FindString(keyword);
@@ -293,7 +294,7 @@ namespace Posttweetr
                 listShow = true;
                 count += 1;
                 friendlistbox.Show();
-                friendlistbox.SelectedIndex = 0;
+                if (friendlistbox.Items.Count > 0) friendlistbox.SelectedIndex = 0;
                 friendlistbox.SelectedIndex = friendlistbox.FindString(keyword);
                 Tweet_text.Focus();
             }

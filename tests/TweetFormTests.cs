@@ -59,6 +59,22 @@ namespace Posttweetr.Tests
                 Assert.False(list.Visible);
                 Type(box, "x");
                 Assert.False(list.Visible);
+
+                box.Text = "hello world";
+                box.SelectionStart = 5;
+                Type(box, "@al");
+                Press(box, Keys.Enter);
+                Press(box, Keys.Space);
+                Assert.Equal("hello@alice  world", box.Text);
+
+                Type(box, "@zz");
+                Press(box, Keys.Up);
+                Assert.Equal("@alice", list.SelectedItem);
+
+                Press(box, Keys.Space);
+                list.Items.Clear();
+                Type(box, "@al");
+                Assert.True(list.Visible);
             }
         }
 
