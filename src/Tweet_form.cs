@@ -167,7 +167,7 @@ namespace Posttweetr
                 //Init (List of friends) end;
             }
         }
-        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        private void exitMenuItem_Click(object sender, EventArgs e)
         {
             Application.Exit();
         }
@@ -300,7 +300,7 @@ namespace Posttweetr
             }
         }
 
-        private void névjegyToolStripMenuItem_Click(object sender, EventArgs e)
+        private void aboutMenuItem_Click(object sender, EventArgs e)
         {
             settings_form settingsform = new settings_form();
             settingsform.Show();
