@@ -46,7 +46,7 @@ namespace Posttweetr
             Tweet_text.SelectAll();
             // The whole text is selected, so the first keystroke replaces it; TextChanged then
             // recalculates the counter.
-            Counter.Text = "140";
+            Counter.Text = Convert.ToString(Tweet_text.MaxLength);
             Activate();
         }
         //Event handlers below!
@@ -271,7 +271,7 @@ namespace Posttweetr
         private void Tweet_text_TextChanged(object sender, EventArgs e)
         {
             // Tweet_text.MaxLength is 140, so this runs from 140 down to 0.
-            Counter.Text = Convert.ToString(140 - Tweet_text.Text.Length);
+            Counter.Text = Convert.ToString(Tweet_text.MaxLength - Tweet_text.Text.Length);
         }
 
         private void Tweet_text_KeyPress(object sender, KeyPressEventArgs e)
