@@ -19,7 +19,7 @@ namespace Posttweetr
 
         void OAuthForm_Load(object sender, EventArgs e)
         {
-            var auth = new PinAuthorizer {
+            this.Authorizer = new PinAuthorizer {
                 Credentials = new InMemoryCredentials {
                     ConsumerKey    = "YOUR_CONSUMER_KEY",
                     ConsumerSecret = "YOUR_CONSUMER_SECRET"
@@ -28,7 +28,6 @@ namespace Posttweetr
                 GoToTwitterAuthorization = pageLink => TwitterWebBrowser.Navigate(pageLink),
 
             };
-            this.Authorizer = auth;
 
             // BeginAuthorize is asynchronous. On success the authorizer is shared through
             // SharedState, and Tweet_form uses it for this session.
